@@ -574,7 +574,7 @@ namespace RP60PCTool
 		
         byte[] mac = new byte[6];
 		byte[] ipad = new byte[6];
-        string remoteHost = "255.255.255.255";
+        string remoteHost = System.Configuration.ConfigurationManager.AppSettings["RemoteHost"];
 		int remotePort = 10670;
 
 		private UdpClient ipsrcv;
@@ -927,6 +927,7 @@ namespace RP60PCTool
 					comboBox.EditingControlFormattedValue = "";
 				}else{
 		            AutoSetBtn.Enabled = true;
+					dataGridView1.CurrentCell.Value = comboBox.SelectedValue;
 				}
 			}
 		}

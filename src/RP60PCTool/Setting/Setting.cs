@@ -203,9 +203,9 @@ namespace RP60PCTool
             Point sel = cb.EditingControlDataGridView.CurrentCellAddress;
             if (sel.X == 13)
             {
-                if ((string)cb.EditingControlFormattedValue != "")
+                if (cb.Text != "")
                 {
-                    Camera_Change(cb.EditingControlRowIndex, (int.Parse(Regex.Replace((string)cb.EditingControlFormattedValue, @"[^0-9]", ""))) - 1);
+                    Camera_Change(cb.EditingControlRowIndex, (int.Parse(Regex.Replace(cb.Text, @"[^0-9]", ""))) - 1);
                     cb.EditingControlFormattedValue = "";
                 }
             }
@@ -323,6 +323,64 @@ namespace RP60PCTool
                 return;
             }
             Ref_Scrn(ref rcv_data);
+        }
+
+        private unsafe void Ref_Scrn(ref byte[] rcv_data)
+        {
+            string[] type_name = { "NoAsign", "Serial", "Network", "Drt Serial", "Drt Network" };
+            Setting_Tbl table;
+            fixed (byte* p = rcv_data)
+            {
+                table = *(Setting_Tbl*)p;
+            }
+
+            dataGridView1.ReadOnly = (Setting_Mode != 0);
+            for (int i = 0; i < 200; i++)
+            {
+                string type = type_name[table.CamType[i]];
+                DataGridViewComboBoxCell type_cell = (DataGridViewComboBoxCell)dataGridView1[2, i];
+                if (!type_cell.Items.Contains(type))
+                {
+                    type_cell.Items.Add(type);
+                }
+                type_cell.Value = type;
+
+                byte[] name = new byte[9];
+                for (int j = 0; j < 9; j++)
+                {
+                    name[j] = table.CamName[j + i * 9];
+                }
+                string mac = table.CamMacAddr[i * 6].ToString("X2");
+                for (int j = 1; j < 6; j++)
+                {
+                    mac += ":" + table.CamMacAddr[j + i * 6].ToString("X2");
+                }
+                dataGridView1[3, i].Value = Encoding.ASCII.GetString(name).Split('\0')[0];
+                dataGridView1[4, i].Value = mac;
+                dataGridView1[5, i].Value = table.CamIpAddr[0 + i * 6].ToString("D");
+                dataGridView1[7, i].Value = table.CamIpAddr[1 + i * 6].ToString("D");
+                dataGridView1[9, i].Value = table.CamIpAddr[2 + i * 6].ToString("D");
+                dataGridView1[11, i].Value = table.CamIpAddr[3 + i * 6].ToString("D");
+                dataGridView1[12, i].Value = ((table.CamIpAddr[4 + i * 6] << 8) + table.CamIpAddr[5 + i * 6]).ToString("D");
+                dataGridView1[13, i].Value = "";
+                dataGridView1[13, i].ReadOnly = (type == "NoAsign");
+
+                if (Setting_Mode != 0 && table.IpsetAdd[i] != 0)
+                {
+                    dataGridView1[1, i].Style.BackColor = Color.Yellow;
+                }
+                else
+                {
+                    dataGridView1[1, i].Style.BackColor = Color.FromArgb(224, 224, 224);
+                }
+            }
+
+            Renew_Btn.Enabled = (Setting_Mode != 2);
+            Keep_Btn.Enabled = (Setting_Mode != 1);
+            Ref_Btn.Enabled = (Setting_Mode == 0);
+            Clr_Btn.Enabled = (Setting_Mode == 0);
+            Set_Btn.Enabled = true;
+            Cancel_Btn.Enabled = (Setting_Mode != 0);
         }
 
         private void Renew_Btn_Click(object sender, EventArgs e)
