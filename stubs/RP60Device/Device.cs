@@ -18,15 +18,15 @@ namespace RP60Device
     {
         // Setting_Tbl layout (Pack 1, 4601 bytes with its checksum)
         public const int MacAddr = 0, IpAddr = 1200, CamType = 2400, CamName = 2600, IpsetAdd = 4400, TableSize = 4601;
-        public static readonly string[] TypeNames = { "NoAsign", "Serial", "Network", "Drt Serial", "Drt Network" };
+        static readonly string[] TypeNames = { "NoAsign", "Serial", "Network", "Drt Serial", "Drt Network" };
         const string Realm = "AW-RP60";
         const string LoginError = "<P2Control><Response>Login Error</Response></P2Control>";
 
         public readonly byte[] Table = new byte[TableSize - 1];
-        public readonly byte[][] PresetNames = new byte[200][];
+        readonly byte[][] PresetNames = new byte[200][];
         public readonly string[] AuthUser = new string[200];
         public readonly string[] AuthPassword = new string[200];
-        public readonly Dictionary<string, byte[]> Data = new Dictionary<string, byte[]>();
+        readonly Dictionary<string, byte[]> Data = new Dictionary<string, byte[]>();
         public int ProgramBytes;
 
         readonly string user;
