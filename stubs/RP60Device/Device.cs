@@ -107,6 +107,8 @@ namespace RP60Device
             }
 
             string[] word = command.Split(' ');
+            // the data area of CAMDATA / ROPDATA commands: CAMDATA A, CAMDATA 1-4 or ROPDATA
+            string area = word[1] + (word.Length > 3 ? " " + word[3] : "");
             if (command == "RP60 IP SETTING REQ")
             {
                 Console.WriteLine(command + ": sent the camera table");
@@ -189,7 +191,6 @@ namespace RP60Device
             }
             else if (command.StartsWith("RP60 CAMDATA REQ ") || command == "RP60 ROPDATA REQ")
             {
-                string area = word[1] + (word.Length > 3 ? " " + word[3] : "");
                 byte[] data;
                 if (Data.TryGetValue(area, out data) && data.Length > 0)
                 {
@@ -204,7 +205,6 @@ namespace RP60Device
             }
             else if (command.StartsWith("RP60 CAMDATA UPDATE ") || command == "RP60 ROPDATA UPDATE")
             {
-                string area = word[1] + (word.Length > 3 ? " " + word[3] : "");
                 Send(ns, "RP60 " + word[1] + " CHANGE OK\r\n");
                 MemoryStream ms = new MemoryStream();
                 byte[] buf = new byte[65536];

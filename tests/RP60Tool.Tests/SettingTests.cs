@@ -8,6 +8,14 @@ namespace RP60Tool.Tests
 {
     public class SettingTests
     {
+        // logs in, presses the Setting tab's REFRESH and gives back its grid
+        static DataGridView Refreshed(Tool tool)
+        {
+            tool.Login();
+            tool.Click("Ref_Btn", tool.Setting);
+            return Tool.Get<DataGridView>(tool.Setting, "dataGridView1");
+        }
+
         static string[] Row(DataGridView grid, int row)
         {
             return new[] { 2, 3, 4, 5, 7, 9, 11, 12 }.Select(c => (string)grid[c, row].Value).ToArray();
@@ -19,9 +27,7 @@ namespace RP60Tool.Tests
             using (Device device = Tool.StartDevice())
             using (Tool tool = new Tool())
             {
-                DataGridView grid = Tool.Get<DataGridView>(tool.Setting, "dataGridView1");
-                tool.Login();
-                tool.Click("Ref_Btn", tool.Setting);
+                DataGridView grid = Refreshed(tool);
                 Assert.Empty(tool.Messages);
                 Assert.Equal(new[] { "Serial", "", "00:00:00:00:00:00", "192", "168", "0", "10", "80" }, Row(grid, 0));
                 Assert.Equal(new[] { "NoAsign", "", "00:00:00:00:00:00", "192", "168", "0", "209", "80" }, Row(grid, 199));
@@ -52,9 +58,7 @@ namespace RP60Tool.Tests
             using (Device device = Tool.StartDevice())
             using (Tool tool = new Tool())
             {
-                DataGridView grid = Tool.Get<DataGridView>(tool.Setting, "dataGridView1");
-                tool.Login();
-                tool.Click("Ref_Btn", tool.Setting);
+                DataGridView grid = Refreshed(tool);
                 grid[12, 3].Value = "10669";
                 tool.Click("Set_Btn", tool.Setting);
                 Assert.Equal(new[] { "Unavailable network setting." }, tool.Messages);
@@ -68,9 +72,7 @@ namespace RP60Tool.Tests
             using (Device device = Tool.StartDevice())
             using (Tool tool = new Tool())
             {
-                DataGridView grid = Tool.Get<DataGridView>(tool.Setting, "dataGridView1");
-                tool.Login();
-                tool.Click("Ref_Btn", tool.Setting);
+                DataGridView grid = Refreshed(tool);
                 string[] first = Row(grid, 0), second = Row(grid, 1);
 
                 Tool.Pick(grid, 13, 0, 1);
@@ -86,10 +88,8 @@ namespace RP60Tool.Tests
             using (Tool tool = new Tool())
             {
                 Control setting = tool.Setting;
-                DataGridView grid = Tool.Get<DataGridView>(setting, "dataGridView1");
                 device.Table[Device.CamType + 7] = 2;
-                tool.Login();
-                tool.Click("Ref_Btn", setting);
+                DataGridView grid = Refreshed(tool);
 
                 tool.Click("Renew_Btn", setting);
                 Assert.Empty(tool.Messages);
@@ -113,9 +113,7 @@ namespace RP60Tool.Tests
             using (Tool tool = new Tool())
             {
                 Control setting = tool.Setting;
-                DataGridView grid = Tool.Get<DataGridView>(setting, "dataGridView1");
-                tool.Login();
-                tool.Click("Ref_Btn", setting);
+                DataGridView grid = Refreshed(tool);
 
                 tool.Click("Keep_Btn", setting);
                 Assert.True(grid.ReadOnly);
