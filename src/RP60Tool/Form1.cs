@@ -929,6 +929,7 @@ namespace RP60PCTool
 		            AutoSetBtn.Enabled = true;
 					dataGridView1.CurrentCell.Value = comboBox.SelectedValue;
 				}
+				dataGridView1.CancelEdit();
 			}
 		}
 

@@ -10,7 +10,7 @@ namespace RP60Tool.Tests
     public class AutoIpTests
     {
         [Fact]
-        public void NetworkSearchFindsCamerasAndSetAssignsOne()
+        public void NetworkSearchFindsCamerasAndSetAssignsThem()
         {
             Camera[] found = {
                 Camera.Parse("AW-HE130,00:80:45:12:34:56,192.168.0.50,80"),
@@ -32,7 +32,10 @@ namespace RP60Tool.Tests
                 Assert.Equal(new object[] { "AW-HE130", "00:80:45:12:34:56", "192", "168", "0", "50", "80" }, Row(grid, 0));
                 Assert.Equal(new object[] { "AW-UE150", "00:80:45:AB:CD:EF", "192", "168", "0", "51", "8080" }, Row(grid, 1));
 
+                Tool.Pick(grid, 10, 2, 3);
+                Assert.Equal(0, grid[10, 2].Value);
                 Tool.Pick(grid, 10, 1, 7);
+                Tool.Pick(grid, 10, 0, 12);
                 tool.Click("AutoSetBtn");
                 Assert.Equal(new[] { "WRITE OK" }, tool.Messages);
 
@@ -40,6 +43,9 @@ namespace RP60Tool.Tests
                 tool.Click("Ref_Btn", tool.Setting);
                 Assert.Equal(new object[] { "Network", "AW-UE150", "00:80:45:AB:CD:EF", "192", "168", "0", "51", "8080" },
                     new[] { 2, 3, 4, 5, 7, 9, 11, 12 }.Select(c => setting[c, 6].Value));
+                Assert.Equal(new object[] { "Network", "AW-HE130", "00:80:45:12:34:56", "192", "168", "0", "50", "80" },
+                    new[] { 2, 3, 4, 5, 7, 9, 11, 12 }.Select(c => setting[c, 11].Value));
+                Assert.Equal("NoAsign", setting[2, 2].Value);
             }
         }
 
