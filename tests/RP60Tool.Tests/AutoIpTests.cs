@@ -41,10 +41,8 @@ namespace RP60Tool.Tests
 
                 DataGridView setting = Tool.Get<DataGridView>(tool.Setting, "dataGridView1");
                 tool.Click("Ref_Btn", tool.Setting);
-                Assert.Equal(new object[] { "Network", "AW-UE150", "00:80:45:AB:CD:EF", "192", "168", "0", "51", "8080" },
-                    new[] { 2, 3, 4, 5, 7, 9, 11, 12 }.Select(c => setting[c, 6].Value));
-                Assert.Equal(new object[] { "Network", "AW-HE130", "00:80:45:12:34:56", "192", "168", "0", "50", "80" },
-                    new[] { 2, 3, 4, 5, 7, 9, 11, 12 }.Select(c => setting[c, 11].Value));
+                Assert.Equal(new[] { "Network", "AW-UE150", "00:80:45:AB:CD:EF", "192", "168", "0", "51", "8080" }, SettingTests.Row(setting, 6));
+                Assert.Equal(new[] { "Network", "AW-HE130", "00:80:45:12:34:56", "192", "168", "0", "50", "80" }, SettingTests.Row(setting, 11));
                 Assert.Equal("NoAsign", setting[2, 2].Value);
             }
         }

@@ -16,7 +16,7 @@ namespace RP60Tool.Tests
             return Tool.Get<DataGridView>(tool.Setting, "dataGridView1");
         }
 
-        static string[] Row(DataGridView grid, int row)
+        internal static string[] Row(DataGridView grid, int row)
         {
             return new[] { 2, 3, 4, 5, 7, 9, 11, 12 }.Select(c => (string)grid[c, row].Value).ToArray();
         }
