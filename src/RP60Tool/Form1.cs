@@ -149,6 +149,7 @@ namespace RP60PCTool
 			}
 			if((sum & 0xff) != 0){
 				MessageBox.Show("Check Sum Error", "RP60 Tool", MessageBoxButtons.OK, MessageBoxIcon.Error);
+				return;
 			}
 
 			for(int row = 0; row < 10; row++){
@@ -708,7 +709,7 @@ namespace RP60PCTool
 					Array.Copy(RcvBytes, 0x30, pdData, 0, h_new.wDataLength);
 
 					//処理へ
-					IPSet_RcvInform(pdData, mac, h_new.wDataLength);
+					Invoke(new Action<byte[], byte[], Int16>(IPSet_RcvInform), pdData, mac, h_new.wDataLength);
 				}
 			}		
 
@@ -766,10 +767,10 @@ namespace RP60PCTool
 			head.wOP = (Int16)opCode;
 
 			if(!this.ChkEth){
-				GetLocalPhysicalAddress( ref this.mac, ref this.ipad );
-				this.ChkEth = true;
-
 				try	{
+					GetLocalPhysicalAddress( ref this.mac, ref this.ipad );
+					this.ChkEth = true;
+
 					string str = ipad[0].ToString("D") + "." + ipad[1].ToString("D") + "."
 						+ ipad[2].ToString("D") + "." + ipad[3].ToString("D");
 					IPAddress	ipadd = IPAddress.Parse(str);
@@ -785,6 +786,7 @@ namespace RP60PCTool
 					System.Windows.Forms.MessageBox.Show("UDP Port Open Error!\n"
 						, "RP60 Tool",System.Windows.Forms.MessageBoxButtons.OK
 						, System.Windows.Forms.MessageBoxIcon.Warning);
+					if(ipsrcv != null) ipsrcv.Close();
 					this.ChkEth = false;
 				}
 			}

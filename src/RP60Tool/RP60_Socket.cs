@@ -182,6 +182,7 @@ namespace RP60PCTool
             else
             {
                 MessageBox.Show("Connect Error", "RP60 Tool", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                sock.Close();
                 return (-1);
             }
 
@@ -249,7 +250,8 @@ namespace RP60PCTool
                 if (checktime == 70)
                 {
                     MessageBox.Show("Receive Time Out.", "RP60 Tool", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                    ret = (-1);
+                    sock.Close();
+                    return (-1);
 
                 }
 
@@ -380,6 +382,7 @@ namespace RP60PCTool
             else
             {
                 MessageBox.Show("Connect Error", "RP60 Tool", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                sock.Close();
                 return (-1);
             }
 
@@ -445,7 +448,8 @@ namespace RP60PCTool
                 if (checktime == 70)
                 {
                     MessageBox.Show("Receive Time Out.", "RP60 Tool", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                    ret = (-1);
+                    sock.Close();
+                    return (-1);
 
                 }
 
@@ -631,6 +635,7 @@ namespace RP60PCTool
             else
             {
                 MessageBox.Show("Connect Error", "RP60 Tool", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                sock.Close();
                 return (-1);
             }
 
@@ -695,7 +700,8 @@ namespace RP60PCTool
                 if (checktime == 70)
                 {
                     MessageBox.Show("Receive Time Out.", "RP60 Tool", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                    ret = (-1);
+                    sock.Close();
+                    return (-1);
 
                 }
 
@@ -933,6 +939,7 @@ namespace RP60PCTool
                         byte_count = 0;
                         rcv_len = 0;
                         checktime = 0;
+                        ms.Position = 0;
                         readresult = ns.BeginRead(rcv_buf, 0, rcv_buf.Length, null, null);
                         compare_data = Encoding.ASCII.GetBytes("NEXT REQ\r\n");
                         do
@@ -1135,6 +1142,7 @@ namespace RP60PCTool
                         byte_count = 0;
                         rcv_len = 0;
                         checktime = 0;
+                        ms.Position = 0;
                         readresult = ns.BeginRead(rcv_buf, 0, rcv_buf.Length, null, null);
                         compare_data = Encoding.ASCII.GetBytes("NEXT REQ\r\n");
                         do
@@ -1321,6 +1329,7 @@ namespace RP60PCTool
             else
             {
                 MessageBox.Show("Connect Error", "RP60 Tool", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                sock.Close();
                 return (-1);
             }
 
@@ -1386,7 +1395,8 @@ namespace RP60PCTool
                 if (checktime == 70)
                 {
                     MessageBox.Show("Receive Time Out.", "RP60 Tool", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                    ret = (-1);
+                    sock.Close();
+                    return (-1);
                 }
 
                 //// Authentication
@@ -1587,6 +1597,7 @@ namespace RP60PCTool
             else
             {
                 MessageBox.Show("Connect Error", "RP60 Tool", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                sock.Close();
                 return (-1);
             }
 
@@ -1652,7 +1663,8 @@ namespace RP60PCTool
                 if (checktime == 70)
                 {
                     MessageBox.Show("Receive Time Out.", "RP60 Tool", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                    ret = (-1);
+                    sock.Close();
+                    return (-1);
 
                 }
 

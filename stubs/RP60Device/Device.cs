@@ -143,8 +143,9 @@ namespace RP60Device
                     Array.Copy(block, MacAddr + i * 6, Table, MacAddr + i * 6, 6);
                     Array.Copy(block, IpAddr + i * 6, Table, IpAddr + i * 6, 6);
                     Table[CamType + i] = block[CamType + i];
+                    Array.Copy(block, CamName + i * 9, Table, CamName + i * 9, 9);
                 }
-                Console.WriteLine(command + ": stored type, MAC, IP and port of 200 cameras; CAM1 " + Camera(0));
+                Console.WriteLine(command + ": stored type, MAC, IP, port and name of 200 cameras; CAM1 " + Camera(0));
                 Send(ns, "WRITE OK\r\n");
             }
             else if (command.StartsWith("RP60 PRESET NAME SETTING CHANGE "))

@@ -1,5 +1,6 @@
 using System.Drawing;
 using System.Linq;
+using System.Text;
 using System.Windows.Forms;
 using RP60Device;
 using Xunit;
@@ -27,6 +28,7 @@ namespace RP60Tool.Tests
             using (Device device = Tool.StartDevice())
             using (Tool tool = new Tool())
             {
+                Encoding.ASCII.GetBytes("AW-HE130").CopyTo(device.Table, Device.CamName + 5 * 9);
                 DataGridView grid = Refreshed(tool);
                 Assert.Empty(tool.Messages);
                 Assert.Equal(new[] { "Serial", "", "00:00:00:00:00:00", "192", "168", "0", "10", "80" }, Row(grid, 0));
@@ -42,7 +44,7 @@ namespace RP60Tool.Tests
 
                 grid[11, 5].Value = "1";
                 tool.Click("Ref_Btn", tool.Setting);
-                Assert.Equal(new[] { "Network", "", "00:00:00:00:00:00", "192", "168", "0", "99", "8080" }, Row(grid, 5));
+                Assert.Equal(new[] { "Network", "AW-HE130", "00:00:00:00:00:00", "192", "168", "0", "99", "8080" }, Row(grid, 5));
                 Assert.False(grid[13, 5].ReadOnly);
 
                 tool.Click("Clr_Btn", tool.Setting);
@@ -52,17 +54,22 @@ namespace RP60Tool.Tests
             }
         }
 
-        [Fact]
-        public void SetRefusesAnUnavailablePort()
+        // a port the RP60 keeps for itself, an address byte above 255, a cleared cell
+        [Theory]
+        [InlineData(12, "10669")]
+        [InlineData(7, "300")]
+        [InlineData(12, "")]
+        public void SetRefusesAnUnavailableNetworkSetting(int column, string value)
         {
             using (Device device = Tool.StartDevice())
             using (Tool tool = new Tool())
             {
+                byte[] stored = (byte[])device.Table.Clone();
                 DataGridView grid = Refreshed(tool);
-                grid[12, 3].Value = "10669";
+                grid[column, 3].Value = value;
                 tool.Click("Set_Btn", tool.Setting);
                 Assert.Equal(new[] { "Unavailable network setting." }, tool.Messages);
-                Assert.Equal(80, device.Table[Device.IpAddr + 3 * 6 + 5]);
+                Assert.Equal(stored, device.Table);
             }
         }
 

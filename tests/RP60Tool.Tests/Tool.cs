@@ -22,6 +22,8 @@ namespace RP60Tool.Tests
 
         public Tool()
         {
+            // a control touched off its UI thread throws, as it does on .NET under a debugger
+            Control.CheckForIllegalCrossThreadCalls = true;
             timer.Tick += Answer;
             timer.Start();
             Form.Show();

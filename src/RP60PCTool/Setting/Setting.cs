@@ -98,6 +98,19 @@ namespace RP60PCTool
             }
         }
 
+        // the number that an IP address or port cell holds, or -1 when it holds none that fits an int
+        private int Cell_Number(int col, int row)
+        {
+            try
+            {
+                return Convert.ToInt32((string)dataGridView1[col, row].Value, 10);
+            }
+            catch (Exception)
+            {
+                return -1;
+            }
+        }
+
         private void CellPaint(object sender, DataGridViewCellPaintingEventArgs e)
         {
             DataGridView d = (DataGridView)sender;
@@ -212,7 +225,7 @@ namespace RP60PCTool
 
             if (cb.EditingControlDataGridView.CurrentCellAddress.X == 2)
             {
-                dataGridView1[13, cb.EditingControlRowIndex].ReadOnly = false;
+                dataGridView1[13, cb.EditingControlRowIndex].ReadOnly = (cb.Text == "NoAsign");
             }
         }
 
@@ -320,6 +333,12 @@ namespace RP60PCTool
             if ((check_sum & 0xFF) != 0)
             {
                 MessageBox.Show("Check Sum Error", "RP60 Tool", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+
+            if (rcv_len != Marshal.SizeOf(typeof(Setting_Tbl)))
+            {
+                MessageBox.Show("Rcv Data Error", "RP60 Tool", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
             Ref_Scrn(ref rcv_data);
@@ -500,13 +519,19 @@ namespace RP60PCTool
                     int count = 0;
                     while (count < 200)
                     {
-                        int tmp = Convert.ToInt16((string)dataGridView1[5, count].Value, 10);
+                        int tmp = Cell_Number(5, count);
                         if (tmp < 1 || tmp > 223)
                         {
                             break;
                         }
 
-                        tmp = Convert.ToInt16((string)dataGridView1[11, count].Value, 10);
+                        if (Cell_Number(7, count) < 0 || Cell_Number(7, count) > 255 ||
+                            Cell_Number(9, count) < 0 || Cell_Number(9, count) > 255)
+                        {
+                            break;
+                        }
+
+                        tmp = Cell_Number(11, count);
                         if (tmp < 1 || tmp > 254 || (Convert.ToInt16(((string)dataGridView1[5, count].Value), 10) == 127 &&
                                              Convert.ToInt16(((string)dataGridView1[7, count].Value), 10) == 0 &&
                                              Convert.ToInt16(((string)dataGridView1[9, count].Value), 10) == 0 && tmp == 1))
@@ -514,7 +539,7 @@ namespace RP60PCTool
                         {
                             break;
                         }
-                        tmp = Convert.ToInt32((string)dataGridView1[12, count].Value, 10);
+                        tmp = Cell_Number(12, count);
                         if (tmp < 1 || tmp > 65535 || tmp == 20 || tmp == 21 || tmp == 25 || tmp == 42 || tmp == 53 || tmp == 69 || tmp == 23 || tmp == 110 || tmp == 995 ||
                           tmp == 123 || tmp == 67 || tmp == 68 || tmp == 10669 || tmp == 161 || tmp == 162 || tmp == 10670)
                         {
@@ -545,6 +570,12 @@ namespace RP60PCTool
                         else
                         {
                             dataGridView1[4, i].Value = "00:00:00:00:00:00";
+                        }
+
+                        byte[] name = Encoding.ASCII.GetBytes((string)dataGridView1[3, i].Value);
+                        for (int j = 0; j < name.Length && j < 9; j++)
+                        {
+                            table.CamName[j + i * 9] = name[j];
                         }
 
                         table.CamIpAddr[0 + i * 6] = (byte)Convert.ToInt16((string)dataGridView1[5, i].Value, 10);
