@@ -138,13 +138,8 @@ namespace RP60Device
             {
                 byte[] block = ReadBlock(ns, TableSize - 1);
                 if (block == null) return;
-                for (int i = 0; i < 200; i++)
-                {
-                    Array.Copy(block, MacAddr + i * 6, Table, MacAddr + i * 6, 6);
-                    Array.Copy(block, IpAddr + i * 6, Table, IpAddr + i * 6, 6);
-                    Table[CamType + i] = block[CamType + i];
-                    Array.Copy(block, CamName + i * 9, Table, CamName + i * 9, 9);
-                }
+                // MAC, IP and port, type and name; the RENEW / KEEP flags stay the device's own
+                Array.Copy(block, Table, IpsetAdd);
                 Console.WriteLine(command + ": stored type, MAC, IP, port and name of 200 cameras; CAM1 " + Camera(0));
                 Send(ns, "WRITE OK\r\n");
             }
