@@ -127,7 +127,6 @@ namespace RP60PCTool
 
 		private void PreNameRefBtn_Click(object sender, System.EventArgs e)
 		{
-			new RP60_Socket();
 			byte[] httpHead = System.Text.Encoding.ASCII.GetBytes("RP60 PRESET NAME SETTING REQ " + (Pre_CamNo.SelectedIndex + 1).ToString("D3") + "\r\n");
 			byte[] rData = new byte[0];
 			int rLen = 0;
@@ -163,7 +162,6 @@ namespace RP60PCTool
 
 		private void PreNameSetBtn_Click(object sender, System.EventArgs e)
 		{
-			new RP60_Socket();
 			byte[] httpHead = System.Text.Encoding.ASCII.GetBytes("RP60 PRESET NAME SETTING CHANGE " + (Pre_CamNo.SelectedIndex + 1).ToString("D3") + "\r\n");
 			byte[] rData = new byte[0];
 			int rLen = 0;
@@ -249,7 +247,6 @@ namespace RP60PCTool
 				return;
 			}
 
-			new RP60_Socket();
 			byte[] httpHead = System.Text.Encoding.ASCII.GetBytes("RP60 AUTH SETTING CHANGE\r\n");
 			byte[] rData = new byte[0];
 			int rLen = 0;
@@ -403,7 +400,6 @@ namespace RP60PCTool
 
 		private void UpdateBtn_Click(object sender, System.EventArgs e)
 		{
-			new RP60_Socket();
 			byte[] rData = new byte[0];
 			int rLen = 0;
 			byte[] buff = new byte[51];
@@ -466,7 +462,6 @@ namespace RP60PCTool
 
 		private void CamLoadBtn_Click(object sender, System.EventArgs e)
 		{
-			new RP60_Socket();
 			byte[] rData = new byte[0];
 			int rLen = 0;
 			int camNo = cameraComboBox.SelectedIndex + 1;
@@ -487,7 +482,6 @@ namespace RP60PCTool
 
 		private void RpLoadBtn_Click(object sender, System.EventArgs e)
 		{
-			new RP60_Socket();
 			byte[] rData = new byte[0];
 			int rLen = 0;
 
@@ -507,7 +501,6 @@ namespace RP60PCTool
 
 		private void CamSaveBtn_Click(object sender, System.EventArgs e)
 		{
-			new RP60_Socket();
 			byte[] rData = new byte[0];
 			int rLen = 0;
 			int camNo = cameraComboBox.SelectedIndex + 1;
@@ -527,7 +520,6 @@ namespace RP60PCTool
 
 		private void RpSaveBtn_Click(object sender, System.EventArgs e)
 		{
-			new RP60_Socket();
 			byte[] rData = new byte[0];
 			int rLen = 0;
 
@@ -702,7 +694,7 @@ namespace RP60PCTool
 				//オペレーションコードがＦｏｕｎｄ
 				if(h_new.wOP == 0x0E00){
 					//ここで受け取ったデータを解析
-					byte[] pdData = new byte[(int)h_new.wDataLength];
+					byte[] pdData = new byte[h_new.wDataLength];
 					byte[] mac = new byte[6];
 					for(i = 0; i < 6; i++) mac[i] = h_new.bClientMac[i];
 
@@ -764,7 +756,7 @@ namespace RP60PCTool
 			head.wVer = 0x0100;
 			head.wDataLength = 0;
 			//オペレーションコードを設定
-			head.wOP = (Int16)opCode;
+			head.wOP = opCode;
 
 			if(!this.ChkEth){
 				try	{
@@ -992,7 +984,6 @@ namespace RP60PCTool
 			buff[k] = (byte)(256 - sum);
 			Array.Resize(ref buff, k + 1);
 
-			new RP60_Socket();
 			byte[] httpHead = System.Text.Encoding.ASCII.GetBytes("RP60 AUTO SETTING CHANGE\r\n");
 			byte[] rData = new byte[0];
 			int rLen = 0;
@@ -1034,8 +1025,6 @@ namespace RP60PCTool
 
 		private void CellPaint(object sender, DataGridViewCellPaintingEventArgs e)
 		{
-			DataGridView DataGridView = (DataGridView) sender;
-
 			if(e.RowIndex == -1){
 				if(e.ColumnIndex == 2){
 					DataGridView dgv;
@@ -1045,7 +1034,6 @@ namespace RP60PCTool
 
 					rect.Width = 136;
 					rect.Height -= 2;
-					rect.X = rect.X;
 					rect.Y = rect.Y + 1;
 					using( SolidBrush br = new SolidBrush(dataGridView1.ColumnHeadersDefaultCellStyle.BackColor) ) 
 					using( Pen pen = new Pen(dgv.GridColor) ) {

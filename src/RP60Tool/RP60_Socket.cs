@@ -263,7 +263,7 @@ namespace RP60PCTool
                 List<byte> Send_Data = new List<byte>(Send_Command.Length + Send.Length);
                 Send_Data.AddRange(Send_Command);
                 Send_Data.AddRange(Send);
-                Byte[] Send_all = Send_Data.ToArray(); ;
+                Byte[] Send_all = Send_Data.ToArray();
                 ns.Write(Send_all, 0, Send_all.Length);
 
                 //// Get Data from the Camera
@@ -461,7 +461,7 @@ namespace RP60PCTool
                 List<byte> Send_Data = new List<byte>(Send_Command.Length + Command.Length);
                 Send_Data.AddRange(Send_Command);
                 Send_Data.AddRange(Command);
-                Byte[] Send_all = Send_Data.ToArray(); ;
+                Byte[] Send_all = Send_Data.ToArray();
                 ns.Write(Send_all, 0, Send_all.Length);
 
                 //// Command from Camera
@@ -713,7 +713,7 @@ namespace RP60PCTool
                 List<byte> Send_Data = new List<byte>(Send_Command.Length + Command.Length);
                 Send_Data.AddRange(Send_Command);
                 Send_Data.AddRange(Command);
-                Byte[] Send_all = Send_Data.ToArray(); ;
+                Byte[] Send_all = Send_Data.ToArray();
                 ns.Write(Send_all, 0, Send_all.Length);
 
                 byte_count = 0;
@@ -1110,7 +1110,6 @@ namespace RP60PCTool
                     // Send the programming data
                     checktime = 0;
                     rx_data_size = 0;
-                    int Pos_H = 0;
                     byte[] SendData = new byte[(0x10000 + 1)];
                     do
                     {
@@ -1407,7 +1406,7 @@ namespace RP60PCTool
                 List<byte> Send_Data = new List<byte>(Send_Command.Length + Command.Length);
                 Send_Data.AddRange(Send_Command);
                 Send_Data.AddRange(Command);
-                Byte[] Send_all = Send_Data.ToArray(); ;
+                Byte[] Send_all = Send_Data.ToArray();
                 ns.Write(Send_all, 0, Send_all.Length);
 
                 //// Get Data from the Camera
@@ -1676,7 +1675,7 @@ namespace RP60PCTool
                 List<byte> Send_Data = new List<byte>(Send_Command.Length + Command.Length);
                 Send_Data.AddRange(Send_Command);
                 Send_Data.AddRange(Command);
-                Byte[] Send_all = Send_Data.ToArray(); ;
+                Byte[] Send_all = Send_Data.ToArray();
                 ns.Write(Send_all, 0, Send_all.Length);
 
                 //// Get Data from the Camera

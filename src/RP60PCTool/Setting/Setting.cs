@@ -113,8 +113,6 @@ namespace RP60PCTool
 
         private void CellPaint(object sender, DataGridViewCellPaintingEventArgs e)
         {
-            DataGridView d = (DataGridView)sender;
-
             if (e.RowIndex == -1)
             {
                 if (e.ColumnIndex == 5)
@@ -315,7 +313,6 @@ namespace RP60PCTool
 
         private void Ref_Btn_Click(object sender, EventArgs e)
         {
-            RP60_Socket f1_cli = new RP60_Socket();
             byte[] snd_data = Encoding.ASCII.GetBytes("RP60 IP SETTING REQ\r\n");
             byte[] rcv_data = new byte[] { };
             int rcv_len = 0;
@@ -404,7 +401,6 @@ namespace RP60PCTool
 
         private void Renew_Btn_Click(object sender, EventArgs e)
         {
-            RP60_Socket f1_cli = new RP60_Socket();
             byte[] snd_data;
             byte[] rcv_data = new byte[] { };
             int rcv_len = 0;
@@ -446,7 +442,6 @@ namespace RP60PCTool
 
         private void Keep_Btn_Click(object sender, EventArgs e)
         {
-            RP60_Socket f1_cli = new RP60_Socket();
             byte[] snd_data;
             byte[] rcv_data = new byte[] { };
             int rcv_len = 0;
@@ -618,7 +613,6 @@ namespace RP60PCTool
                     Marshal.Copy(ptrObj, rcv_data, 0, len);
                     Marshal.FreeHGlobal(ptrObj);
 
-                    RP60_Socket f1_cli = new RP60_Socket();
                     byte[] snd_data = Encoding.ASCII.GetBytes("RP60 IP SETTING CHANGE\r\n");
                     byte[] rcv_cmd = new byte[] { };
                     int rcv_cmdlen = 0;
@@ -640,8 +634,6 @@ namespace RP60PCTool
                 {
                     if (MessageBox.Show("IP setting start?", "RP60 Tool", MessageBoxButtons.YesNo) == DialogResult.Yes)
                     {
-                        RP60_Socket f1_cli = new RP60_Socket();
-
                         byte[] snd_data;
 
                         byte[] rcv_cmd = new byte[] { };
