@@ -806,7 +806,7 @@ namespace RP60PCTool
 				//Don't forget Indian!
 				head.wServerPacketNumber = (Int16)(((seqNumber & 0xff) << 8) + ((seqNumber >> 8) & 0xff));
 					//IPSetで使用される識別子
-				for(int i = 0; i < 10; i++){
+				for(int i = 0; i < PHEAD_IDENTIFIER.Length; i++){
 					head.bIdentifier[i] = PHEAD_IDENTIFIER[i];
 				}	
 				head.bReserved1 = 0;
