@@ -608,7 +608,7 @@ namespace RP60PCTool
             int checktime = 0;
             string MD5Hash = null;
 
-            int rx_data_size = 0;
+            int sent_size = 0;
 
             if (Program.IP_Enabled == false)
             {
@@ -764,14 +764,14 @@ namespace RP60PCTool
                 byte_count = 0;
                 byte[] br_send_buf = new byte[52];
 
-                byte[] compare_data1 = br.ReadBytes(51);
+                byte[] read_data = br.ReadBytes(51);
 
-                Array.Copy(compare_data1, 0, br_send_buf, 0, compare_data1.Length);
+                Array.Copy(read_data, 0, br_send_buf, 0, read_data.Length);
 
                 int sum = 0;
-                for (int typecount = 0; typecount < compare_data1.Length; typecount++)
+                for (int i = 0; i < read_data.Length; i++)
                 {
-                    sum = sum + br_send_buf[typecount];
+                    sum = sum + br_send_buf[i];
                 }
                 br_send_buf[br_send_buf.Length - 1] = (byte)(256 - sum);
 
@@ -826,16 +826,16 @@ namespace RP60PCTool
                 br.ReadBytes(4);
                 br_send_buf = new byte[5];
 
-                compare_data1 = br.ReadBytes(4);
+                read_data = br.ReadBytes(4);
 
-                Array.Copy(compare_data1, 0, br_send_buf, 0, compare_data1.Length);
+                Array.Copy(read_data, 0, br_send_buf, 0, read_data.Length);
 
                 sum = 0;
                 string ss = "";
-                for (int typecount = 0; typecount < compare_data1.Length; typecount++)
+                for (int i = 0; i < read_data.Length; i++)
                 {
-                    sum = sum + compare_data1[typecount];
-                    ss = ss + compare_data1[typecount].ToString("X2");
+                    sum = sum + read_data[i];
+                    ss = ss + read_data[i].ToString("X2");
                 }
                 br_send_buf[br_send_buf.Length - 1] = (byte)(256 - sum);
                 int cmpsize = Int32.Parse(ss, System.Globalization.NumberStyles.HexNumber);
@@ -899,7 +899,7 @@ namespace RP60PCTool
                 }
 
                 // Currency Data
-                compare_data1 = br.ReadBytes(4);
+                read_data = br.ReadBytes(4);
                 List<byte> g_data = new List<byte>();
                 int send_pos = 0;
                 if (cmpsize > 0)
@@ -909,8 +909,8 @@ namespace RP60PCTool
                         g_data.Clear();
                         sum = 0;
                         byte[] send_data = { };
-                        int retrycount = 0;
-                        while (retrycount < 100)
+                        int line_count = 0;
+                        while (line_count < 100)
                         {
                             byte g1 = br.ReadByte();
                             byte g2 = br.ReadByte();
@@ -922,7 +922,7 @@ namespace RP60PCTool
                                 continue;
                             if (cmpsize <= send_pos + g_data.ToArray().Length)
                                 break;
-                            retrycount++;
+                            line_count++;
                         }
 
                         g_data.Add((byte)(256 - sum));
@@ -998,38 +998,38 @@ namespace RP60PCTool
                 // Frequency Data
                 br_send_buf = new byte[13];
 
-                compare_data1 = br.ReadBytes(4);
+                read_data = br.ReadBytes(4);
 
-                Array.Copy(compare_data1, 0, br_send_buf, 0, compare_data1.Length);
+                Array.Copy(read_data, 0, br_send_buf, 0, read_data.Length);
 
                 sum = 0;
                 ss = "";
-                for (int typecount = 0; typecount < compare_data1.Length; typecount++)
+                for (int i = 0; i < read_data.Length; i++)
                 {
-                    sum = sum + compare_data1[typecount];
-                    ss = ss + compare_data1[typecount].ToString("X2");
+                    sum = sum + read_data[i];
+                    ss = ss + read_data[i].ToString("X2");
                 }
 
-                int wriintesize = Int32.Parse(ss, System.Globalization.NumberStyles.HexNumber);
+                int write_size = Int32.Parse(ss, System.Globalization.NumberStyles.HexNumber);
 
-                if (wriintesize > 0)
+                if (write_size > 0)
                 {
                     lpos = br.BaseStream.Position;
 
-                    br.BaseStream.Position += (wriintesize - 4);
+                    br.BaseStream.Position += (write_size - 4);
 
                     // Write Address, Data size
-                    compare_data1 = br.ReadBytes(8);
-                    for (int typecount = 0; typecount < compare_data1.Length; typecount++)
+                    read_data = br.ReadBytes(8);
+                    for (int i = 0; i < read_data.Length; i++)
                     {
-                        sum = sum + compare_data1[typecount];
+                        sum = sum + read_data[i];
                     }
-                    Array.Copy(compare_data1, 0, br_send_buf, br_send_buf.Length - compare_data1.Length - 1, compare_data1.Length);
+                    Array.Copy(read_data, 0, br_send_buf, br_send_buf.Length - read_data.Length - 1, read_data.Length);
                 }
                 br_send_buf[br_send_buf.Length - 1] = (byte)(256 - sum);
                 ns.Write(br_send_buf, 0, br_send_buf.Length);
 
-                if (wriintesize > 0)
+                if (write_size > 0)
                 {
                     //// Get Data from the Camera
                     byte_count = 0;
@@ -1039,7 +1039,7 @@ namespace RP60PCTool
                     readresult = ns.BeginRead(rcv_buf, 0, rcv_buf.Length, null, null);
                     compare_data = Encoding.ASCII.GetBytes("NEXT REQ\r\n");
 
-                    byte[] comparedata1 = Encoding.ASCII.GetBytes("WRITE OK\r\n");
+                    byte[] write_ok_data = Encoding.ASCII.GetBytes("WRITE OK\r\n");
                     do
                     {
                         bool readsuccess = readresult.AsyncWaitHandle.WaitOne(TimeSpan.FromSeconds(1));
@@ -1061,7 +1061,7 @@ namespace RP60PCTool
                             ms.Position = 0;
                             rcv_data = ms.ToArray();
 
-                            if (!rcv_data.SequenceEqual(comparedata1))
+                            if (!rcv_data.SequenceEqual(write_ok_data))
                             {
                                 if (rcv_data.SequenceEqual(compare_data))
                                 {
@@ -1106,35 +1106,35 @@ namespace RP60PCTool
                     }
 
                     br.BaseStream.Position = lpos;
-                    compare_data1 = br.ReadBytes(4);
+                    read_data = br.ReadBytes(4);
                     // Send the programming data
                     checktime = 0;
-                    rx_data_size = 0;
+                    sent_size = 0;
                     byte[] SendData = new byte[(0x10000 + 1)];
                     do
                     {
                         sum = 0;
-                        if ((wriintesize - rx_data_size) < 0x10000)
+                        if ((write_size - sent_size) < 0x10000)
                         {
-                            checktime = (wriintesize - rx_data_size);
+                            checktime = (write_size - sent_size);
                             SendData = new byte[checktime + 1];
                         }
                         else
                             checktime = 0x10000;
-                        compare_data1 = br.ReadBytes(checktime);
-                        Array.Copy(compare_data1, 0, SendData, 0, compare_data1.Length);
-                        for (int i = 0; i < compare_data1.Length; i++)
-                            sum = sum + compare_data1[i];
+                        read_data = br.ReadBytes(checktime);
+                        Array.Copy(read_data, 0, SendData, 0, read_data.Length);
+                        for (int i = 0; i < read_data.Length; i++)
+                            sum = sum + read_data[i];
 
                         SendData[SendData.Length - 1] = (byte)(256 - sum);
                         ns.Write(SendData, 0, SendData.Length);
-                        rx_data_size = rx_data_size + SendData.Length - 1;
+                        sent_size = sent_size + SendData.Length - 1;
 
                         update_size += SendData.Length - 1;
                         Tool.UpdateCurrentSize = update_size;
                         Application.DoEvents();
 
-                        if (wriintesize <= rx_data_size)
+                        if (write_size <= sent_size)
                             break;
 
                         //// Get Data from the Camera
@@ -1194,7 +1194,7 @@ namespace RP60PCTool
                             return (-1);
                         }
                     }
-                    while (rx_data_size < wriintesize);
+                    while (sent_size < write_size);
                 }
 
                 //// Get Data from the Camera
