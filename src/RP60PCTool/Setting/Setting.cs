@@ -609,8 +609,8 @@ namespace RP60PCTool
                     int len = Marshal.SizeOf(typeof(Setting_Tbl));
                     IntPtr ptrObj = Marshal.AllocHGlobal(len);
                     Marshal.StructureToPtr(table, ptrObj, false);
-                    byte[] rcv_data = new byte[len];
-                    Marshal.Copy(ptrObj, rcv_data, 0, len);
+                    byte[] set_data = new byte[len];
+                    Marshal.Copy(ptrObj, set_data, 0, len);
                     Marshal.FreeHGlobal(ptrObj);
 
                     byte[] snd_data = Encoding.ASCII.GetBytes("RP60 IP SETTING CHANGE\r\n");
@@ -620,12 +620,12 @@ namespace RP60PCTool
                     int check_sum = 0;
                     for (int i = 0; i < (len - 1); i++)
                     {
-                        check_sum += rcv_data[i];
+                        check_sum += set_data[i];
                     }
 
-                    rcv_data[len - 1] = (byte)(0x100 - check_sum);
+                    set_data[len - 1] = (byte)(0x100 - check_sum);
 
-                    if (RP60_Socket.Data_SendSet(snd_data, rcv_data, ref rcv_cmd, ref rcv_cmdlen, f1.LoginName, f1.LoginPass) < 0)
+                    if (RP60_Socket.Data_SendSet(snd_data, set_data, ref rcv_cmd, ref rcv_cmdlen, f1.LoginName, f1.LoginPass) < 0)
                     {
                         return;
                     }
