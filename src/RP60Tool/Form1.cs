@@ -80,7 +80,7 @@ namespace RP60PCTool
             // バージョン情報メニューを挿入
 			AppendMenu(hMenu, 0, 0, "Version RP60 Setup Software");
 
-			RP_IPSettngWndInit();
+			RP_IPSettingWndInit();
 			RP_AutoIPWndInit();
 			RP_UserAuthWndInit();
 			RP_PreNameWndInit();
@@ -127,14 +127,14 @@ namespace RP60PCTool
 
 		private void PreNameRefBtn_Click(object sender, System.EventArgs e)
 		{
-			byte[] httpHead = System.Text.Encoding.ASCII.GetBytes("RP60 PRESET NAME SETTING REQ " + (Pre_CamNo.SelectedIndex + 1).ToString("D3") + "\r\n");
+			byte[] command = System.Text.Encoding.ASCII.GetBytes("RP60 PRESET NAME SETTING REQ " + (Pre_CamNo.SelectedIndex + 1).ToString("D3") + "\r\n");
 			byte[] rData = new byte[0];
 			int rLen = 0;
 
 			if(AuthEmptyMessage()) return;
 
 			//データ受信
-			if(RP60_Socket.Data_SendRcv(httpHead, ref rData, ref rLen, LoginName, LoginPass) < 0) return;
+			if(RP60_Socket.Data_SendRcv(command, ref rData, ref rLen, LoginName, LoginPass) < 0) return;
 
 			if(rLen != Marshal.SizeOf(typeof(Preset_Name))){
 				MessageBox.Show("Receive Data Error", "RP60 Tool", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -162,7 +162,7 @@ namespace RP60PCTool
 
 		private void PreNameSetBtn_Click(object sender, System.EventArgs e)
 		{
-			byte[] httpHead = System.Text.Encoding.ASCII.GetBytes("RP60 PRESET NAME SETTING CHANGE " + (Pre_CamNo.SelectedIndex + 1).ToString("D3") + "\r\n");
+			byte[] command = System.Text.Encoding.ASCII.GetBytes("RP60 PRESET NAME SETTING CHANGE " + (Pre_CamNo.SelectedIndex + 1).ToString("D3") + "\r\n");
 			byte[] rData = new byte[0];
 			int rLen = 0;
 			int dataSize = Marshal.SizeOf(typeof(Preset_Name));
@@ -188,7 +188,7 @@ namespace RP60PCTool
 			buff[dataSize - 1] = (byte)(256 - sum);
 
 			//データ送信
-			RP60_Socket.Data_SendSet(httpHead, buff, ref rData, ref rLen, LoginName, LoginPass);
+			RP60_Socket.Data_SendSet(command, buff, ref rData, ref rLen, LoginName, LoginPass);
 		}
 
 		//ユーザー認証画面の初期化
@@ -247,7 +247,7 @@ namespace RP60PCTool
 				return;
 			}
 
-			byte[] httpHead = System.Text.Encoding.ASCII.GetBytes("RP60 AUTH SETTING CHANGE\r\n");
+			byte[] command = System.Text.Encoding.ASCII.GetBytes("RP60 AUTH SETTING CHANGE\r\n");
 			byte[] rData = new byte[0];
 			int rLen = 0;
 			byte[] buff = new byte[68];
@@ -275,11 +275,11 @@ namespace RP60PCTool
 			buff[67] = (byte)(256 - sum);
 
 			//データ送信
-			RP60_Socket.Data_SendSet(httpHead, buff, ref rData, ref rLen, LoginName, LoginPass);
+			RP60_Socket.Data_SendSet(command, buff, ref rData, ref rLen, LoginName, LoginPass);
 		}
 
 		//IP設定欄の初期化
-		private void RP_IPSettngWndInit()
+		private void RP_IPSettingWndInit()
 		{
 			RP_IP1.Text = Program.RP_IP[0].ToString("D");
 			RP_IP2.Text = Program.RP_IP[1].ToString("D");
@@ -288,7 +288,7 @@ namespace RP60PCTool
 		}
 
 		//数字とBackSpaceのみ入力可
-		private new void KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
+		private void textBox_IP_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
 		{
 			if(e.KeyChar < '0' || '9' < e.KeyChar){
 				if(e.KeyChar != '\b'){
@@ -383,7 +383,7 @@ namespace RP60PCTool
 			ofd.FilterIndex = 1;
 			ofd.RestoreDirectory = true;
 			if(ofd.ShowDialog() == DialogResult.OK){
-				UpdateFilePass.Text = ofd.FileName;
+				UpdateFilePath.Text = ofd.FileName;
 			}
 		}
 
@@ -403,7 +403,7 @@ namespace RP60PCTool
 			byte[] rData = new byte[0];
 			int rLen = 0;
 			byte[] buff = new byte[51];
-			string filePath = UpdateFilePass.Text;
+			string filePath = UpdateFilePath.Text;
 			int checkSum = 0;
 			int sum1 = 0;
 			int size1 = 0;
@@ -900,8 +900,8 @@ namespace RP60PCTool
 			if(e.ColumnIndex < 0 || e.RowIndex < 0)
 				return;
 
-			bool comboype = dataGridView1.Columns[e.ColumnIndex].GetType().Equals(typeof(DataGridViewComboBoxColumn));
-			if(comboype && !dataGridView1[e.ColumnIndex, e.RowIndex].ReadOnly){
+			bool isCombo = dataGridView1.Columns[e.ColumnIndex].GetType().Equals(typeof(DataGridViewComboBoxColumn));
+			if(isCombo && !dataGridView1[e.ColumnIndex, e.RowIndex].ReadOnly){
 				// Send the focus to the DataGridView.
 				dataGridView1.BeginEdit( true );
 				// Get the reference of the ComboBox control.
@@ -930,8 +930,8 @@ namespace RP60PCTool
 		private void dataGridView1_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
 		{
 			if (e.Control is DataGridViewComboBoxEditingControl) {
-				DataGridView DataGridView = (DataGridView) sender;
-				if(DataGridView.CurrentCell.OwningColumn.Name == "Camera_Assign"){
+				DataGridView dgv = (DataGridView) sender;
+				if(dgv.CurrentCell.OwningColumn.Name == "Camera_Assign"){
 					dataGridViewComboBox = (DataGridViewComboBoxEditingControl) e.Control;
 					dataGridViewComboBox.SelectedIndexChanged += new EventHandler(this.dataGridViewComboBox_SelectedIndexChanged);
 				}
@@ -984,11 +984,11 @@ namespace RP60PCTool
 			buff[k] = (byte)(256 - sum);
 			Array.Resize(ref buff, k + 1);
 
-			byte[] httpHead = System.Text.Encoding.ASCII.GetBytes("RP60 AUTO SETTING CHANGE\r\n");
+			byte[] command = System.Text.Encoding.ASCII.GetBytes("RP60 AUTO SETTING CHANGE\r\n");
 			byte[] rData = new byte[0];
 			int rLen = 0;
 			//データ送信
-			RP60_Socket.Data_SendSet(httpHead, buff, ref rData, ref rLen, LoginName, LoginPass);
+			RP60_Socket.Data_SendSet(command, buff, ref rData, ref rLen, LoginName, LoginPass);
 		}
 
 		public string LoginName;
@@ -1154,7 +1154,7 @@ namespace RP60PCTool
 			this.UpdateBtn = new System.Windows.Forms.Button();
 			this.UpdateMax = new System.Windows.Forms.TextBox();
 			this.UpdateCurrent = new System.Windows.Forms.TextBox();
-			this.UpdateFilePass = new System.Windows.Forms.TextBox();
+			this.UpdateFilePath = new System.Windows.Forms.TextBox();
 			this.Data = new System.Windows.Forms.TabPage();
 			this.panel3 = new System.Windows.Forms.Panel();
 			this.label2 = new System.Windows.Forms.Label();
@@ -1859,7 +1859,7 @@ namespace RP60PCTool
 			this.panel2.Controls.Add(this.UpdateBtn);
 			this.panel2.Controls.Add(this.UpdateMax);
 			this.panel2.Controls.Add(this.UpdateCurrent);
-			this.panel2.Controls.Add(this.UpdateFilePass);
+			this.panel2.Controls.Add(this.UpdateFilePath);
 			this.panel2.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.panel2.Location = new System.Drawing.Point(3, 3);
 			this.panel2.Name = "panel2";
@@ -1917,14 +1917,14 @@ namespace RP60PCTool
 			this.UpdateCurrent.TabIndex = 9;
 			this.UpdateCurrent.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
 			// 
-			// UpdateFilePass
+			// UpdateFilePath
 			// 
-			this.UpdateFilePass.ImeMode = System.Windows.Forms.ImeMode.Disable;
-			this.UpdateFilePass.Location = new System.Drawing.Point(41, 80);
-			this.UpdateFilePass.MaxLength = 0;
-			this.UpdateFilePass.Name = "UpdateFilePass";
-			this.UpdateFilePass.Size = new System.Drawing.Size(499, 19);
-			this.UpdateFilePass.TabIndex = 7;
+			this.UpdateFilePath.ImeMode = System.Windows.Forms.ImeMode.Disable;
+			this.UpdateFilePath.Location = new System.Drawing.Point(41, 80);
+			this.UpdateFilePath.MaxLength = 0;
+			this.UpdateFilePath.Name = "UpdateFilePath";
+			this.UpdateFilePath.Size = new System.Drawing.Size(499, 19);
+			this.UpdateFilePath.TabIndex = 7;
 			// 
 			// Data
 			// 
@@ -2147,7 +2147,7 @@ namespace RP60PCTool
 			this.RP_IP4.TabIndex = 4;
 			this.RP_IP4.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
 			this.RP_IP4.TextChanged += new System.EventHandler(this.textBox_IP_TextChanged);
-			this.RP_IP4.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.KeyPress);
+			this.RP_IP4.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox_IP_KeyPress);
 			// 
 			// RP_IP3
 			// 
@@ -2160,7 +2160,7 @@ namespace RP60PCTool
 			this.RP_IP3.TabIndex = 3;
 			this.RP_IP3.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
 			this.RP_IP3.TextChanged += new System.EventHandler(this.textBox_IP_TextChanged);
-			this.RP_IP3.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.KeyPress);
+			this.RP_IP3.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox_IP_KeyPress);
 			// 
 			// RP_IP2
 			// 
@@ -2173,7 +2173,7 @@ namespace RP60PCTool
 			this.RP_IP2.TabIndex = 2;
 			this.RP_IP2.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
 			this.RP_IP2.TextChanged += new System.EventHandler(this.textBox_IP_TextChanged);
-			this.RP_IP2.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.KeyPress);
+			this.RP_IP2.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox_IP_KeyPress);
 			// 
 			// RP_IP1
 			// 
@@ -2186,7 +2186,7 @@ namespace RP60PCTool
 			this.RP_IP1.TabIndex = 0;
 			this.RP_IP1.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
 			this.RP_IP1.TextChanged += new System.EventHandler(this.textBox_IP_TextChanged);
-			this.RP_IP1.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.KeyPress);
+			this.RP_IP1.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox_IP_KeyPress);
 			// 
 			// RP60Tool
 			// 
@@ -2287,7 +2287,7 @@ namespace RP60PCTool
 		private System.Windows.Forms.Button UpdateBtn;
 		private System.Windows.Forms.TextBox UpdateMax;
 		private System.Windows.Forms.TextBox UpdateCurrent;
-		private System.Windows.Forms.TextBox UpdateFilePass;
+		private System.Windows.Forms.TextBox UpdateFilePath;
 		private System.Windows.Forms.Panel panel3;
 		private System.Windows.Forms.Button RpLoadBtn;
 		private System.Windows.Forms.Button RpSaveBtn;

@@ -44,7 +44,7 @@ namespace RP60Tool.Tests
             using (Tool tool = new Tool())
             {
                 tool.Login();
-                tool.Get<TextBox>("UpdateFilePass").Text = path;
+                tool.Get<TextBox>("UpdateFilePath").Text = path;
                 tool.Click("UpdateBtn");
                 Assert.Equal("WRITE OK\r\nReboot the AW-RP60.", Assert.Single(tool.Messages.Skip(1)));
                 Assert.Equal("73500 bytes", tool.Get<TextBox>("UpdateMax").Text);
@@ -61,7 +61,7 @@ namespace RP60Tool.Tests
             using (Tool tool = new Tool())
             {
                 tool.Login();
-                tool.Get<TextBox>("UpdateFilePass").Text = path;
+                tool.Get<TextBox>("UpdateFilePath").Text = path;
                 tool.Click("UpdateBtn");
                 Assert.Equal(new[] { "Update file error!\n" }, tool.Messages);
             }
