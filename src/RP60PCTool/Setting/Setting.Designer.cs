@@ -33,7 +33,7 @@ namespace RP60PCTool
             this.Clr_Btn = new System.Windows.Forms.Button();
             this.Set_Btn = new System.Windows.Forms.Button();
             this.Cancel_Btn = new System.Windows.Forms.Button();
-            this.Groupe = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Group = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.CAMERA_No = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.CTRL_Type = new System.Windows.Forms.DataGridViewComboBoxColumn();
             this.CAMERA_NAME = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -67,7 +67,7 @@ namespace RP60PCTool
             this.dataGridView1.ColumnHeadersDefaultCellStyle = dataGridViewCellStyle1;
             this.dataGridView1.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.dataGridView1.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
-            this.Groupe,
+            this.Group,
             this.CAMERA_No,
             this.CTRL_Type,
             this.CAMERA_NAME,
@@ -162,18 +162,18 @@ namespace RP60PCTool
             this.Cancel_Btn.UseVisualStyleBackColor = true;
             this.Cancel_Btn.Click += new System.EventHandler(this.Cancel_Btn_Click);
             // 
-            // Groupe
+            // Group
             // 
-            this.Groupe.Frozen = true;
+            this.Group.Frozen = true;
             dataGridViewCellStyle3.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
             dataGridViewCellStyle3.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(224)))), ((int)(((byte)(224)))), ((int)(((byte)(224)))));
-            this.Groupe.DefaultCellStyle = dataGridViewCellStyle3;
-            this.Groupe.HeaderText = "CAMERA GROUP";
-            this.Groupe.Name = "Groupe";
-            this.Groupe.ReadOnly = true;
-            this.Groupe.Resizable = System.Windows.Forms.DataGridViewTriState.False;
-            this.Groupe.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
-            this.Groupe.Width = 72;
+            this.Group.DefaultCellStyle = dataGridViewCellStyle3;
+            this.Group.HeaderText = "CAMERA GROUP";
+            this.Group.Name = "Group";
+            this.Group.ReadOnly = true;
+            this.Group.Resizable = System.Windows.Forms.DataGridViewTriState.False;
+            this.Group.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            this.Group.Width = 72;
             // 
             // CAMERA_No
             // 
@@ -334,7 +334,7 @@ namespace RP60PCTool
         private System.Windows.Forms.Button Clr_Btn;
         private System.Windows.Forms.Button Set_Btn;
         private System.Windows.Forms.Button Cancel_Btn;
-        private System.Windows.Forms.DataGridViewTextBoxColumn Groupe;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Group;
         private System.Windows.Forms.DataGridViewTextBoxColumn CAMERA_No;
         private System.Windows.Forms.DataGridViewComboBoxColumn CTRL_Type;
         private System.Windows.Forms.DataGridViewTextBoxColumn CAMERA_NAME;
