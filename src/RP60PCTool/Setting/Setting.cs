@@ -527,9 +527,9 @@ namespace RP60PCTool
                         }
 
                         tmp = Cell_Number(11, count);
-                        if (tmp < 1 || tmp > 254 || (Convert.ToInt16(((string)dataGridView1[5, count].Value), 10) == 127 &&
-                                             Convert.ToInt16(((string)dataGridView1[7, count].Value), 10) == 0 &&
-                                             Convert.ToInt16(((string)dataGridView1[9, count].Value), 10) == 0 && tmp == 1))
+                        if (tmp < 1 || tmp > 254 || (Cell_Number(5, count) == 127 &&
+                                             Cell_Number(7, count) == 0 &&
+                                             Cell_Number(9, count) == 0 && tmp == 1))
 
                         {
                             break;
